@@ -13,6 +13,15 @@ namespace ElleLia.VF.EndDemo.Presentation
 {
     public sealed partial class EndScreenUiPanelController : PanelController
     {
+        private readonly TimeProjectManager _timeManager;
+        private readonly IUiSceneManager _uiSceneManager;
+        private readonly EndDemoSceneManager _endGameManager;
+        private readonly ISceneAudioManager _audioManager;
+        private readonly Event _submitButtonSFX;
+        private Button _continueButton;
+        private Button _menuButton;
+        private CreditsPanelController _creditsPanelController;
+
         public EndScreenUiPanelController(ref PanelControllerBaseData p_baseData, Event p_submitButtonSFX) :
             base(ref p_baseData)
         {

@@ -1,0 +1,7 @@
+namespace ElleLia.Core.Architecture.Data
+{
+    public interface IDisposeElement
+    {
+        void DisposeElement();
+    }
+}

@@ -1,0 +1,4 @@
+namespace ElleLia.Core.Architecture.Data
+{
+    public interface IProjectContainer : IContainer { }
+}

@@ -1,0 +1,4 @@
+namespace ElleLia.Core.Architecture.Logic
+{
+    public class ExecutionOrder { }
+}

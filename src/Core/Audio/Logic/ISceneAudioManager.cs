@@ -1,0 +1,7 @@
+namespace ElleLia.Core.Audio.Logic
+{
+    public interface ISceneAudioManager
+    {
+        void Post(AK.Wwise.Event p_event);
+    }
+}

@@ -1,0 +1,8 @@
+namespace ElleLia.Core.Input.Logic
+{
+    public interface IInputSceneManager
+    {
+        void DisableInput();
+        void EnableInput();
+    }
+}

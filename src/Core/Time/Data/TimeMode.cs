@@ -1,0 +1,4 @@
+namespace ElleLia.Core.Time.Data
+{
+    public enum TimeMode { LowLevel, Paused }
+}

@@ -1,0 +1,11 @@
+using ElleLia.Core.UI.Logic;
+
+namespace ElleLia.VF.UI.Presentation
+{
+    public class HUDPanelController : PanelController
+    {
+        public HUDPanelController(ref PanelControllerBaseData p_baseData) : base(ref p_baseData) { }
+
+        public override void OnStart() => ShowHidePanel(true);
+    }
+}
