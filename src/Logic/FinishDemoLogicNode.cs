@@ -5,11 +5,11 @@ namespace ElleLia.VF.EndDemo.Logic
 {
     public class FinishDemoLogicNode : LogicNode
     {
-        private EndDemoSceneManager _endSceneInstaller;
+        private EndDemoSceneManager _endDemoManager;
 
         protected override void OnInitialize(IObjectContainer p_playerContainer)
         {
-            _endSceneInstaller = p_playerContainer.Scene.GetElement<EndDemoSceneManager>();
+            _endDemoManager = p_playerContainer.Scene.GetElement<EndDemoSceneManager>();
         }
 
         /// <summary>
@@ -18,13 +18,13 @@ namespace ElleLia.VF.EndDemo.Logic
         /// </summary>
         protected override void OnExecute(IObjectContainer p_playerContainer)
         {
-            UnlockDemoObjects();
+            FinishDemo();
             PublishOnProcess();
         }
 
-        private void UnlockDemoObjects()
+        private void FinishDemo()
         {
-            _endSceneInstaller.FinishDemo();
+            _endDemoManager.FinishDemo();
         }
 
         protected override string SaveRegisterGuid()
